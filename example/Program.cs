@@ -24,7 +24,6 @@ t.painting2 = new GameObject();
 t.painting3 = new GameObject();
 t.painting5 = new GameObject();
 t.painting.renderer.material.color = Color.white;
-t.painting3.renderer.material.color = Color.white;
 t.Point = new GameObject();
 t.Point.transform.position = new Vector3(20, 0, 0);
 t.Point2 = new GameObject();

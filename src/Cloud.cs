@@ -23,6 +23,8 @@ public class Cloud : MonoBehaviour {
 		x = transform.position.x;
 		
 		z = transform.position.z;
+		
+		v = transform.position;
 				
 		// Horizontal distance from the world centre becomes the orbit radius, e.g. x=30, z=40
 		// gives 50.

@@ -47,12 +47,12 @@ public class Tunel : MonoBehaviour {
 	
 		// The summed distances to both markers stay under 4 only when the player stands roughly
 		// between them.
-		if( Input.GetKeyDown(KeyCode.X) )
+		if( !Show && Input.GetKeyDown(KeyCode.X) )
 		  if( Mathf.Abs(Point.transform.position.x - Player.transform.position.x)  + Mathf.Abs(Point2.transform.position.x - Player.transform.position.x)  < 4
 			  && Mathf.Abs(Point.transform.position.z - Player.transform.position.z) +  Mathf.Abs(Point2.transform.position.z - Player.transform.position.z) < 4 )
 				{
 					Show = true;
-					// Each qualifying press drops these objects another 9 units.
+					// The first qualifying press drops these objects 9 units.
 					this.transform.position -= new Vector3(0,9f,0);
 					painting2.transform.position -= new Vector3(0,9f,0);
 					painting5.transform.position -= new Vector3(0,9f,0);
@@ -70,9 +70,11 @@ public class Tunel : MonoBehaviour {
 					color3.a = color.a;
 					color4.a = color.a;
 					painting.renderer.material.SetColor("_Color", color2);
+					painting2.renderer.material.SetColor("_Color", color3);
 					painting3.renderer.material.SetColor("_Color", color4);
 					// Restores the rising value for the next frame.
 					color.a = 1 - color.a;
+					renderer.material.SetColor("_Color", color);
 				}
 			}
 	}

@@ -96,7 +96,6 @@ namespace UnityEngine {
 	public static class Engine {
 		internal static List<Component> scene = new List<Component>();
 
-		// The keys are down for this frame alone; Start comes once, before the first Update.
 		public static void Frame(float deltaTime, params KeyCode[] keys) {
 			Time.time += deltaTime;
 			Time.deltaTime = deltaTime;

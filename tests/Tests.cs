@@ -76,6 +76,8 @@ public class Jobs {
 		Assert.Equal(-9, t.painting2.transform.position.y);
 		Assert.Equal(-9, t.painting5.transform.position.y);
 		Assert.InRange(t.painting.renderer.material.color.a, -0.05f, 0);
+		Assert.Equal(t.painting.renderer.material.color.a, t.painting2.renderer.material.color.a);
+		Assert.InRange(tunnel.renderer.material.color.a, 1, 1.05f);
 	}
 
 	[Theory, InlineData(1, "Press Enter for next level ..."), InlineData(4, "The End")]
