@@ -13,10 +13,9 @@ public class Sun : MonoBehaviour {
 	void Update () {
 		
 		
-		Quaternion orbit = Quaternion.Euler(0, Mathf.Sin(Time.time), 0);
 		
 		// The sway follows sin(2t), about 25 degrees either way, once every pi seconds.
-		transform.Rotate(0, Mathf.Sin(Time.time*2)*Time.deltaTime*50, 0);;
+		transform.Rotate(0, Mathf.Sin(Time.time*2)*Time.deltaTime*50, 0);
 		
 		
 	}
