@@ -9,7 +9,7 @@ public class Cloud : MonoBehaviour {
 	
 	float z;	// Position values
 	
-	float angle000;
+	float startAngle;
 	
 	float speed;
 	
@@ -46,7 +46,7 @@ public class Cloud : MonoBehaviour {
 		
 		speed*=2;
 		
-		angle000 = Mathf.Atan2(initial.x, initial.z) * Mathf.Rad2Deg;
+		startAngle = Mathf.Atan2(initial.x, initial.z) * Mathf.Rad2Deg;
 	}
 	
 	// Update is called once per frame
@@ -65,7 +65,7 @@ public class Cloud : MonoBehaviour {
 		// position
 		transform.position = v;
 		
-		// Calcuate new position		     
+		// Calculate new position		     
 		v = new Vector3(  	Mathf.Cos( speed*0.05f*Time.time + x) * z, 
 											y, 
 											Mathf.Sin( speed*0.05f*Time.time + x) * z); 
