@@ -6,9 +6,9 @@ public class Gol : MonoBehaviour {
 	
 	public GUIText guiTextt;
 	
-	bool alpha = false;
+	bool reached = false;
 	
-	Color x = Color.yellow;
+	Color color = Color.yellow;
 			
 	// Use this for initialization
 	void Start () {
@@ -27,7 +27,7 @@ public class Gol : MonoBehaviour {
 			&& Mathf.Abs(player.transform.position.z - transform.position.z) < 0.5f 
 			)
 			{
-				alpha = true;
+				reached = true;
 				guiTextt.text = "Press Enter for next level ...";
 				if(Application.loadedLevel == 4)
 					guiTextt.text = "The End";
@@ -35,13 +35,13 @@ public class Gol : MonoBehaviour {
 		
 		
 		// Fading at 10 per second clears the colour in about 0.1 seconds.
-		if(		alpha== true &&		x.a > 0 ){
-			x.a -= Time.deltaTime*10;
-			renderer.material.SetColor("_Color", x);
+		if(		reached== true &&		color.a > 0 ){
+			color.a -= Time.deltaTime*10;
+			renderer.material.SetColor("_Color", color);
 		}			
 		
-		// Alpha is never reset, so Enter works on any later frame.
-		if(  alpha == true && Input.GetKeyDown(KeyCode.Return) )
+		// reached is never reset, so Enter works on any later frame.
+		if(  reached == true && Input.GetKeyDown(KeyCode.Return) )
 		{
 			Application.LoadLevel(Application.loadedLevel+1);
 		}
