@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class Text : MonoBehaviour {
 	
-	Color ccolor = Color.black;
+	Color color = Color.black;
 	// Use this for initialization
 	void Start () {
 		
 		// Black is applied once, at start.
-		renderer.material.color = ccolor;
+		renderer.material.color = color;
 		
 	}
 	
