@@ -65,7 +65,7 @@ public class Cloud : MonoBehaviour {
 		// position
 		transform.position = v;
 		
-		// Calculate new position		     
+		// Calcuate new position		     
 		v = new Vector3(  	Mathf.Cos( speed*0.05f*Time.time + x) * z, 
 											y, 
 											Mathf.Sin( speed*0.05f*Time.time + x) * z); 
